@@ -1,0 +1,9 @@
+/// <summary>
+/// How hard a level or spawn is.
+/// </summary>
+public enum Difficulty
+{
+    Easy,
+    Medium,
+    Hard,
+}

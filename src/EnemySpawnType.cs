@@ -1,0 +1,8 @@
+/// <summary>
+/// Where an enemy spawns.
+/// </summary>
+public enum EnemySpawnType
+{
+    Ground,
+    Air,
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// How long a level runs.
+/// </summary>
+public enum Length
+{
+    Short,
+    Long,
+}
