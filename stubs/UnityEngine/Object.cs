@@ -5,7 +5,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        public string name { get; set; }
+        public string name { get; set; } = "";
 
         /// <summary>Copies a game object with its children and its components' field values, places the copy and makes it live.</summary>
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)

@@ -5,7 +5,7 @@ namespace UnityEngine
     {
         public static T CreateInstance<T>() where T : ScriptableObject, new()
         {
-            return new T { name = typeof(T).Name };
+            return new T();
         }
     }
 }
