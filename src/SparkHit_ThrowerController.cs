@@ -26,9 +26,9 @@ public class SparkHit_ThrowerController : MonoBehaviour
     {
         // The loop runs for every i below a float from 2 to mMaxSparks, so with the default of 3
         // it spawns 2 or 3 sparks.
-        float t01 = Random.Range((float)2, (float)mMaxSparks);
+        float sparkCount = Random.Range(2f, mMaxSparks);
 
-        for (int i = 0; i < t01; i++)
+        for (int i = 0; i < sparkCount; i++)
         {
             ObjectManager.Instantiate(mSparks, transform.position, Quaternion.identity);
         }
