@@ -31,7 +31,7 @@ public class BGObjectData : ScriptableObject
 	/// <summary>
 	/// Name of this background object
 	/// </summary>
-	public string Name => base.name;
+	public string Name => name;
 	/// <summary>
 	/// The object used for parallex far
 	/// </summary>

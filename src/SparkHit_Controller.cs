@@ -47,7 +47,7 @@ public class SparkHit_Controller : BaseRecyclable
         // The dust child may have no particle system, so it is checked before use; the two flare
         // children are not checked.
         if (mDust.GetComponent<ParticleSystem>() != null)
-            mDust.GetComponent<ParticleSystem>().startColor = mDustColor.Evaluate(t03); ;
+            mDust.GetComponent<ParticleSystem>().startColor = mDustColor.Evaluate(t03);
     }
 
 
