@@ -66,14 +66,14 @@ public class ColorPaletteTest : MonoBehaviour
         }
         if ( Input.GetKeyDown( KeyCode.R ) ) 
         {
-            int rc = ( (int)colorPalette - 1 );
-            if ( rc < 0 )
+            int previousIndex = ( (int)colorPalette - 1 );
+            if ( previousIndex < 0 )
             {
-                // From palette 01, rc is -1; 5 % 3 gives 2, wrapping to palette 03.
-                rc = 5;
+                // From palette 01, previousIndex is -1; 5 % 3 gives 2, wrapping to palette 03.
+                previousIndex = 5;
             }
 
-            colorPalette = (ColorPalette)( rc % 3 );
+            colorPalette = (ColorPalette)( previousIndex % 3 );
         }
         // Reapplied every frame, so Inspector changes show at once.
         SetColors( colorPalette );
