@@ -86,9 +86,8 @@ public class SpawnItemData : ScriptableObject
 
     public EnemySpawnPattern SpawnPattern
     {
-        // With an empty pattern array this returns NONE. The float Random.Range is inclusive of
-        // its maximum, so rounding can give Length: for length 2, 1.7 rounds to 2 and is out of
-        // range.
+        // With an empty pattern array this returns NONE. Both arguments are ints, so the int
+        // Random.Range is used, which excludes its maximum and always gives a valid index.
         get { return mSpawnPatterns.Length == 0 ? EnemySpawnPattern.NONE : mSpawnPatterns[Mathf.RoundToInt(Random.Range(0, mSpawnPatterns.Length))]; }
     }
 
