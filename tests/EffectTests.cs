@@ -9,9 +9,9 @@ public class EffectTests
     [Fact]
     public void PaletteTesterStepsForwardAndBackWrappingAndColoursTheChildSprites()
     {
-        GameObject palette = Scene.Make("PaletteUnderTest");
+        GameObject palette = Engine.Make("PaletteUnderTest");
         SpriteRenderer own = palette.AddComponent<SpriteRenderer>();
-        SpriteRenderer[] children = Enumerable.Range(0, 2).Select(i => Scene.Make("Child" + i, 0f, 0f, palette).AddComponent<SpriteRenderer>()).ToArray();
+        SpriteRenderer[] children = Enumerable.Range(0, 2).Select(i => Engine.Make("Child" + i, 0f, 0f, palette).AddComponent<SpriteRenderer>()).ToArray();
         ColorPaletteTest tester = palette.AddComponent<ColorPaletteTest>();
         Engine.Set(tester, "Colors01", new[] { Red, Green });
         Engine.Set(tester, "Colors02", new[] { Green, Blue });
@@ -32,8 +32,8 @@ public class EffectTests
     [Fact]
     public void ExplosionCopiesItsObjectAtItsPositionOnB()
     {
-        GameObject spawner = Scene.Make("ExplosionUnderTest", 3f, 4f);
-        Engine.Set(spawner.AddComponent<Explosion>(), "Obj", Scene.Prefab("Boom"));
+        GameObject spawner = Engine.Make("ExplosionUnderTest", 3f, 4f);
+        Engine.Set(spawner.AddComponent<Explosion>(), "Obj", Engine.Prefab("Boom"));
 
         Engine.Frame(0f);
         Assert.Null(GameObject.Find("Boom(Clone)"));
@@ -45,43 +45,43 @@ public class EffectTests
     [Fact]
     public void IceHitIsColouredAndGoesBackToThePoolAfterItsLifeEachTimeItIsUsed()
     {
-        GameObject prefab = Scene.Prefab("IceHitUnderTest");
+        GameObject prefab = Engine.Prefab("IceHitUnderTest");
         IceHit01_Controller controller = prefab.AddComponent<IceHit01_Controller>();
         foreach (string part in new[] { "Frost01", "FlakeBlast", "Dust" })
         {
-            Scene.Make(part, 0f, 0f, prefab).AddComponent<ParticleSystem>();
+            Engine.Make(part, 0f, 0f, prefab).AddComponent<ParticleSystem>();
             Engine.Set(controller, "m" + part + "Color", Scene.Plain(Blue));
         }
 
         GameObject hit = ObjectManager.Instantiate(prefab, new Vector3(), Quaternion.identity);
         GameObject unpooled = Object.Instantiate(prefab, new Vector3(), Quaternion.identity);
-        Scene.Run(1.5f);
+        Engine.Run(1.5f);
         Assert.All(hit.GetComponentsInChildren<ParticleSystem>(), p => Assert.Equal(Blue, p.startColor));
         Assert.True(hit.activeSelf);
-        Scene.Run(0.2f);
+        Engine.Run(0.2f);
         Assert.False(hit.activeSelf);
         Assert.False(unpooled.activeInHierarchy);
 
         Assert.Same(hit, ObjectManager.Instantiate(prefab, new Vector3(), Quaternion.identity));
-        Scene.Run(1.5f);
+        Engine.Run(1.5f);
         Assert.True(hit.activeSelf);
-        Scene.Run(0.2f);
+        Engine.Run(0.2f);
         Assert.False(hit.activeSelf);
     }
 
     [Fact]
     public void OrbiterCirclesItsCentreAtItsRadiusEasingChangesAndStaysPutWithoutOne()
     {
-        Transform centre = Scene.Make("Centre", 10f).transform;
-        Orbiter orbiter = Scene.Make("OrbiterUnderTest", 13f).AddComponent<Orbiter>();
+        Transform centre = Engine.Make("Centre", 10f).transform;
+        Orbiter orbiter = Engine.Make("OrbiterUnderTest", 13f).AddComponent<Orbiter>();
         orbiter.center = centre;
-        Orbiter alone = Scene.Make("Alone", 1f, 1f).AddComponent<Orbiter>();
+        Orbiter alone = Engine.Make("Alone", 1f, 1f).AddComponent<Orbiter>();
 
-        Scene.Run(0.5f);
+        Engine.Run(0.5f);
         Assert.Equal(2f, (orbiter.transform.position - centre.position).magnitude, 3);
         Assert.NotEqual(12f, orbiter.transform.position.x, 1);
         Engine.Set(orbiter, "radius", 3f);
-        Scene.Run(1f);
+        Engine.Run(1f);
         Assert.Equal(2.5f, (orbiter.transform.position - centre.position).magnitude, 2);
         Assert.Equal("(1.00, 1.00, 0.00)", alone.transform.position.ToString());
     }
@@ -89,29 +89,29 @@ public class EffectTests
     [Fact]
     public void RingMaskRisesFromZeroAndStopsJustOverOne()
     {
-        GameObject ring = Scene.Make("RingUnderTest");
+        GameObject ring = Engine.Make("RingUnderTest");
         Material material = ring.AddComponent<ParticleSystemRenderer>().material;
         ring.AddComponent<RingExplosionController>();
 
-        Scene.Run(0.5f);
+        Engine.Run(0.5f);
         Assert.Equal(0.6f, material.GetFloat("_Mask"), 3);
-        Scene.Run(1f);
+        Engine.Run(1f);
         Assert.InRange(material.GetFloat("_Mask"), 1.0001f, 1.02f);
     }
 
     [Fact]
     public void SparkHitColoursFlaresAndDustAndPassesOverDustWithoutParticles()
     {
-        GameObject[] hits = { Scene.Make("SparkHitUnderTest"), Scene.Make("SparkHitNoDust") };
+        GameObject[] hits = { Engine.Make("SparkHitUnderTest"), Engine.Make("SparkHitNoDust") };
         foreach (GameObject hit in hits)
         {
             SparkHit_Controller controller = hit.AddComponent<SparkHit_Controller>();
             Engine.Set(controller, "mFlares_01Color", Scene.Plain(Red));
             Engine.Set(controller, "mFlares_02Color", Scene.Plain(Green));
             Engine.Set(controller, "mDustColor", Scene.Plain(Blue));
-            Scene.Make("Flares01", 0f, 0f, hit).AddComponent<ParticleSystem>();
-            Scene.Make("Flares02", 0f, 0f, hit).AddComponent<ParticleSystem>();
-            Scene.Make("Dust", 0f, 0f, hit);
+            Engine.Make("Flares01", 0f, 0f, hit).AddComponent<ParticleSystem>();
+            Engine.Make("Flares02", 0f, 0f, hit).AddComponent<ParticleSystem>();
+            Engine.Make("Dust", 0f, 0f, hit);
         }
         hits[0].transform.GetChild(2).gameObject.AddComponent<ParticleSystem>();
 
@@ -124,11 +124,11 @@ public class EffectTests
     [Fact]
     public void ThrowerThrowsPushedColouredSparksThatArePooledAndReused()
     {
-        GameObject spark = Scene.Prefab("SparkUnderTest");
+        GameObject spark = Engine.Prefab("SparkUnderTest");
         spark.AddComponent<ParticleSystem>();
         spark.AddComponent<Rigidbody2D>();
         Engine.Set(spark.AddComponent<SparkHit_Throw>(), "mStartColor", Scene.Plain(Red));
-        GameObject thrower = Scene.Make("ThrowerUnderTest", 5f, 5f);
+        GameObject thrower = Engine.Make("ThrowerUnderTest", 5f, 5f);
         Engine.Set(thrower.AddComponent<SparkHit_ThrowerController>(), "mSparks", spark);
         Engine.Set(thrower.GetComponent<SparkHit_ThrowerController>(), "mMaxSparks", 6);
 
@@ -140,7 +140,7 @@ public class EffectTests
         Assert.InRange(first.Length, 2, 6);
         Assert.All(first, s => Assert.Equal(Red, s.GetComponent<ParticleSystem>().startColor));
         Assert.All(first, s => Assert.NotEqual(thrower.transform.position.ToString(), s.transform.position.ToString()));
-        Scene.Run(1.5f);
+        Engine.Run(1.5f);
         Assert.Empty(Object.FindObjectsOfType<SparkHit_Throw>());
 
         thrower.SendMessage("OnRestart");

@@ -9,10 +9,10 @@ public class GameplayTests
     [Fact]
     public void ChestOpensOnceOnClickAndFiveSecondsLaterSendsTheGameToTheBayAndRemovesItself()
     {
-        GameObject manager = Scene.Make("ManagerUnderTest");
+        GameObject manager = Engine.Make("ManagerUnderTest");
         manager.AddComponent<GameManager>();
         manager.AddComponent<Juice>();
-        GameObject chest = Scene.Make("ChestUnderTest");
+        GameObject chest = Engine.Make("ChestUnderTest");
         chest.AddComponent<Animator>().AddEvent("Open", "playOneShot", new AudioClip { name = "Creak" });
         chest.AddComponent<AudioSource>();
         Engine.Set(chest.AddComponent<PVAudioSource>(), "mVolume", 0.5f);
@@ -27,9 +27,9 @@ public class GameplayTests
         Console.SetOut(console);
 
         Assert.Equal($"ChestUnderTest: animation Open{Environment.NewLine}ChestUnderTest: sound Creak at volume 0.50{Environment.NewLine}", output.ToString());
-        Scene.Run(4.9f);
+        Engine.Run(4.9f);
         Assert.Equal(State.Playing, GameManager.Instance.State);
-        Scene.Run(0.2f);
+        Engine.Run(0.2f);
         Assert.Equal(State.Bay, GameManager.Instance.State);
         Assert.False(chest.activeInHierarchy);
     }
@@ -37,21 +37,21 @@ public class GameplayTests
     [Fact]
     public void BikerShootsABulletAtThePlayerEachIntervalAndSwaysWithoutSalt()
     {
-        GameObject player = Scene.Make("Player", -5f);
+        GameObject player = Engine.Make("Player", -5f);
         player.tag = "Player";
-        GameObject bullet = Scene.Prefab("BulletUnderTest");
+        GameObject bullet = Engine.Prefab("BulletUnderTest");
         bullet.AddComponent<Rigidbody2D>();
-        Biker biker = Scene.Make("BikerUnderTest", 5f).AddComponent<Biker>();
+        Biker biker = Engine.Make("BikerUnderTest", 5f).AddComponent<Biker>();
         Engine.Set(biker, "mBulletPrefab", bullet);
 
-        Scene.Run(1.5f);
+        Engine.Run(1.5f);
         GameObject shot = GameObject.Find("BulletUnderTest(Clone)");
         Vector2 velocity = shot.GetComponent<Rigidbody2D>().velocity;
         Vector3 toPlayer = (player.transform.position - shot.transform.position).normalized;
         Assert.Equal(toPlayer.x, velocity.x / 5f, 3);
         Assert.Equal(toPlayer.y, velocity.y / 5f, 3);
         Assert.Equal(0.5f * Mathf.Sin(Time.time), biker.transform.position.y, 3);
-        Scene.Run(1f);
+        Engine.Run(1f);
         Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<Rigidbody2D>().Count(b => b.gameObject.name == "BulletUnderTest(Clone)"));
     }
 }
