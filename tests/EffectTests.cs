@@ -139,7 +139,7 @@ public class EffectTests
 
         Assert.InRange(first.Length, 2, 6);
         Assert.All(first, s => Assert.Equal(Red, s.GetComponent<ParticleSystem>().startColor));
-        Assert.All(first, s => Assert.NotEqual(thrower.transform.position.ToString(), s.transform.position.ToString()));
+        Assert.All(first, s => Assert.NotEqual(thrower.transform.position, s.transform.position));
         Engine.Run(1.5f);
         Assert.Empty(Object.FindObjectsOfType<SparkHit_Throw>());
 
